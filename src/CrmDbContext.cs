@@ -484,11 +484,55 @@ public partial class CrmDbContext : DbContext
     public virtual DbSet<_6531> _653s1 { get; set; }
 
     /// <summary>
-    /// This override runs on every context instance, whichever constructor was used. Because the
-    /// connection string is fixed here, it always takes part in the final configuration, including
-    /// when options were supplied through dependency injection. Moving the connection string into
-    /// configuration means changing this method together with the startup registration.
+    /// This override runs on every context instance, whichever constructor was used. The fixed SQL
+    /// Server connection string applies only to a context built with no options (new
+    /// CrmDbContext()); options supplied through dependency injection, which take the provider and
+    /// connection string from configuration at startup, are left as they are.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer("Server=localhost;Database=tornelia_enativdb;Trusted_Connection=True;TrustServerCertificate=True;");
+    {
+        if (!optionsBuilder.IsConfigured)
+            optionsBuilder.UseSqlServer("Server=localhost;Database=tornelia_enativdb;Trusted_Connection=True;TrustServerCertificate=True;");
+    }
+
+    /// <summary>
+    /// Keys that EF Core's naming convention does not find, and the report and copy tables that
+    /// have none.
+    /// </summary>
+    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<GeminiContact>().HasKey(e => e.UserProfileId);
+        modelBuilder.Entity<N4cloudLogMnemonicsCatalog>().HasKey(e => e.Mnemonic);
+        modelBuilder.Entity<N4cloudLogProfile>().HasKey(e => new { e.Profile, e.Mnemonic });
+        modelBuilder.Entity<N4komodiaInibaselineName>().HasKey(e => e.BaselineNameId);
+        modelBuilder.Entity<N4machine>().HasKey(e => e.MachineId);
+        modelBuilder.Entity<WellavioCity>().HasKey(e => e.CityCode);
+        modelBuilder.Entity<WellavioConnectionMode>().HasKey(e => e.ConnectionId);
+        modelBuilder.Entity<WellavioCurrency>().HasKey(e => e.CurrencyId);
+        modelBuilder.Entity<WellavioCustomer>().HasKey(e => e.Custid);
+        modelBuilder.Entity<WellavioGroup>().HasKey(e => e.GroupId);
+        modelBuilder.Entity<WellavioMail>().HasKey(e => e.MailId);
+        modelBuilder.Entity<WellavioMailSite>().HasKey(e => new { e.MailId, e.SiteId });
+        modelBuilder.Entity<WellavioN4catProfile>().HasKey(e => e.ProfileId);
+        modelBuilder.Entity<WellavioPaymentMode>().HasKey(e => e.PaymentId);
+        modelBuilder.Entity<WellavioRuleRule>().HasKey(e => new { e.ParentRule, e.RuleId });
+        modelBuilder.Entity<WellavioSitesCategory>().HasKey(e => e.CateGoryId);
+        modelBuilder.Entity<WellavioSticksMapping>().HasKey(e => e.OldValue);
+        modelBuilder.Entity<WellavioSupportCrfHistory>().HasKey(e => e.EventId);
+        modelBuilder.Entity<WellavioSupportTopic>().HasKey(e => e.TopicId);
+        modelBuilder.Entity<WellavioUnsubscribedEmail>().HasKey(e => e.Email);
+        modelBuilder.Entity<WellavioUser>().HasKey(e => e.UserId);
+        modelBuilder.Entity<WellavioUserRule>().HasKey(e => new { e.UserId, e.RuleId });
+        modelBuilder.Entity<WellavioUserType>().HasKey(e => e.UserTypeId);
+        modelBuilder.Entity<WellavioVerifyCall>().HasKey(e => e.CallId);
+        modelBuilder.Entity<JalrarioUserSite>().HasKey(e => new { e.UserId, e.Url });
+
+        modelBuilder.Entity<_653>().HasNoKey();
+        modelBuilder.Entity<_6531>().HasNoKey();
+        modelBuilder.Entity<Rep20220410111609Rp29Ad25>().HasNoKey();
+        modelBuilder.Entity<Rep20220426104716Rp2Ad36>().HasNoKey();
+        modelBuilder.Entity<Rep65>().HasNoKey();
+        modelBuilder.Entity<WellavioConversation>().HasNoKey();
+        modelBuilder.Entity<JalrarioPendingSite>().HasNoKey();
+    }
 }

@@ -19,7 +19,7 @@ public partial class WellavioPhoneCall
 
     public int? DepartmentCode { get; set; }
 
-    public DateTime? TheDate { get; set; }
+    public DateTime? Thedate { get; set; }
 
     public int? AdminId { get; set; }
 
@@ -35,4 +35,13 @@ public partial class WellavioPhoneCall
     public int? ProspectId { get; set; }
 
     public int? ActionId { get; set; }
+
+    /// <summary>
+    /// The call's system message; empty or null for an ordinary call.
+    /// </summary>
+    public string? WellavioMessage { get; set; }
+
+    public virtual WellavioUser? User { get; set; }
+
+    public virtual WellavioUser? Admin { get; set; }
 }

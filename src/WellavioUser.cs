@@ -11,8 +11,8 @@ namespace NewWellavioAdmin.Server.Models;
 public class WellavioUser
 {
     /// <summary>
-    /// Key of the entity by the EF Core naming convention; the linked collections below refer to
-    /// it.
+    /// Key of the entity, set in CrmDbContext.OnModelCreating; the linked collections below refer
+    /// to it.
     /// </summary>
     public int UserId { get; set; }
 

@@ -1,0 +1,6 @@
+namespace NewWellavioAdmin.Server.Models;
+
+public partial class BckLicenses18123
+{
+    public int Id { get; set; }
+}

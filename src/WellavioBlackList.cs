@@ -1,0 +1,6 @@
+namespace NewWellavioAdmin.Server.Models;
+
+public partial class WellavioBlackList
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace NewWellavioAdmin.Server.Models;
+
+public partial class WellavioBlockedCategory
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace NewWellavioAdmin.Server.Models;
+
+public partial class WellavioSerialName
+{
+    public int Id { get; set; }
+}
