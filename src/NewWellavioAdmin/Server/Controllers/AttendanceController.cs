@@ -468,7 +468,7 @@ public class AttendanceController : ControllerBase
             return null;
         return await _context.WellavioUsers.AsNoTracking()
             .Where(u => u.Login == normalized)
-            .Select(u => u.UserId)
+            .Select(u => (int?)u.UserId)
             .FirstOrDefaultAsync();
     }
 

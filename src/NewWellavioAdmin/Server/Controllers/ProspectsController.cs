@@ -421,12 +421,27 @@ namespace NewWellavioAdmin.Server.Controllers
                 .AsNoTracking()
                 .Where(l => l.UserId == userId)
                 .GroupJoin(_context.WellavioUsers.AsNoTracking(), l => l.AdminId, a => (int?)a.UserId, (l, aj) => new { l, aj })
-                .SelectMany(x => x.aj.DefaultIfEmpty(), (x, a) => new ProspectLogRowDto(
+                .SelectMany(x => x.aj.DefaultIfEmpty(), (x, a) => new { x.l, a });
+
+            if (asc == true)
+            {
+                // Ordering is by ActionDate only, so rows with equal dates come back in no fixed
+                // order.
+                logsQuery = logsQuery.OrderBy(x => x.l.ActionDate);
+            }
+            else
+            {
+                logsQuery = logsQuery.OrderByDescending(x => x.l.ActionDate);
+            }
+
+            // Order and Take run on the joined rows, before the projection: EF can't map a
+            // positional record's property back to its constructor argument to order by it.
+            var q = logsQuery.Take(take).Select(x => new ProspectLogRowDto(
                     x.l.Id,
                     x.l.ActionDate,
                     x.l.ActionId,
                     x.l.AdminId,
-                    a != null ? a.Login : null,
+                    x.a != null ? x.a.Login : null,
                     x.l.Description,
                     x.l.UserComments,
                     x.l.RequestDate,
@@ -435,19 +450,6 @@ namespace NewWellavioAdmin.Server.Controllers
                     x.l.Ipaddress,
                     x.l.SiteId
                 ));
-
-            if (asc == true)
-            {
-                // Ordering is by ActionDate only, so rows with equal dates come back in no fixed
-                // order.
-                logsQuery = logsQuery.OrderBy(x => x.ActionDate);
-            }
-            else
-            {
-                logsQuery = logsQuery.OrderByDescending(x => x.ActionDate);
-            }
-
-            var q = logsQuery.Take(take);
 
             var logs = await q.ToListAsync();
 
