@@ -30,7 +30,7 @@ public sealed class ApiFactory : WebApplicationFactory<Program>
     public static WellavioUser User(int id, string login, bool isAdmin = false, int? accessLevelId = null) => new()
     {
         UserId = id, Login = login, Password = "pw-" + login, FirstName = "First" + id, LastName = "Last" + id,
-        IsAdmin = isAdmin, AccessLevelId = accessLevelId, RegistrationDate = new DateTime(2024, 1, id > 0 ? id : 1),
+        IsAdmin = isAdmin, AccessLevelId = accessLevelId, RegistrationDate = new DateTime(2024, 1, 1),
     };
 
     /// <summary>A client that signed in through api/auth/login as the seeded user.</summary>
