@@ -15,7 +15,7 @@ public partial class CrmDbContext : DbContext
 
     /// <summary>
     /// This is the constructor dependency injection uses, with options registered at startup.
-    /// OnConfiguring still runs afterwards, so whatever it sets is applied on top of these options.
+    /// OnConfiguring still runs afterwards, but leaves these options as they are.
     /// </summary>
     public CrmDbContext(DbContextOptions<CrmDbContext> options)
         : base(options)
