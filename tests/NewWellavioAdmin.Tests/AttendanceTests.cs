@@ -70,6 +70,24 @@ public class AttendanceTests : IDisposable
         Assert.Equal((7, 1, 0), (row.StartTime!.Value.Hour, row.StartTimeChanged, row.EndTimeChanged));
     }
 
+    [Fact]
+    public async Task NonAdmin_SeesAndCorrectsOnlyOwnRows()
+    {
+        _app.Seed(new WellavioEmployee { Id = 1, UserId = 6, StartTime = new DateTime(2026, 12, 1, 8, 0, 0) },
+            new WellavioEmployee { Id = 3, UserId = 5, StartTime = new DateTime(2026, 12, 1, 10, 0, 0) });
+        var eli = await _app.SignInAsync("eli");
+
+        var own = await eli.GetFromJsonAsync<List<AttendanceRowDto>>("api/attendance/day?date=2026-12-01&login=eli");
+        Assert.Equal(1, Assert.Single(own!).Id);
+        Assert.Equal(HttpStatusCode.NoContent, (await eli.PatchAsJsonAsync("api/attendance/1", new { project = 3 })).StatusCode);
+
+        foreach (var url in new[] { "api/attendance?year=2026&month=12&login=dana", "api/attendance/export?year=2026&month=12&userId=5",
+                     "api/attendance/day?date=2026-12-01", "api/attendance/export-day?date=2026-12-01" })
+            Assert.Equal(HttpStatusCode.Forbidden, (await eli.GetAsync(url)).StatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await eli.PatchAsJsonAsync("api/attendance/3", new { project = 3 })).StatusCode);
+        Assert.Null(_app.Db(db => db.WellavioEmployees.Single(e => e.Id == 3).Project));
+    }
+
     [Theory]
     [InlineData("api/attendance?year=2026&month=12&login=nobody")]
     [InlineData("api/attendance/day?date=2026-12-01&login=nobody")]

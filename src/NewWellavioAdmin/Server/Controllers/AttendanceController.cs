@@ -183,6 +183,9 @@ public class AttendanceController : ControllerBase
             return Unauthorized(new { message = "Missing/invalid user id claim" });
         }
 
+        if (!IsSelfOrAdmin(resolvedUserId))
+            return Forbid();
+
         if (year < 1900 || year > 3000 || month < 1 || month > 12)
             return BadRequest(new { message = "year/month לא תקין" });
 
@@ -230,6 +233,9 @@ public class AttendanceController : ControllerBase
         {
             return Unauthorized("Missing/invalid user id claim");
         }
+
+        if (!IsSelfOrAdmin(resolvedUserId))
+            return Forbid();
 
         DateTime? rangeStart = null;
         DateTime? rangeEnd = null;
@@ -314,6 +320,9 @@ public class AttendanceController : ControllerBase
             resolvedUserId = userId;
         }
 
+        if (!IsSelfOrAdmin(resolvedUserId))
+            return Forbid();
+
         var dayStart = day.ToDateTime(TimeOnly.MinValue);
         var nextDay = dayStart.AddDays(1);
         var query = _context.WellavioEmployees
@@ -381,6 +390,9 @@ public class AttendanceController : ControllerBase
             resolvedUserId = userId;
         }
 
+        if (!IsSelfOrAdmin(resolvedUserId))
+            return Forbid();
+
         var dayStart = day.ToDateTime(TimeOnly.MinValue);
         var nextDay = dayStart.AddDays(1);
 
@@ -419,6 +431,9 @@ public class AttendanceController : ControllerBase
         if (row == null)
             return NotFound();
 
+        if (!IsSelfOrAdmin(row.UserId))
+            return Forbid();
+
         if (request.Project != null)
             row.Project = request.Project.Value;
 
@@ -452,6 +467,12 @@ public class AttendanceController : ControllerBase
     {
         var isAdmin = User.FindFirstValue("isAdmin");
         return string.Equals(isAdmin, "true", StringComparison.OrdinalIgnoreCase);
+    }
+
+    // Another employee's rows, or every employee's (a null user id), are for admins only.
+    private bool IsSelfOrAdmin(int? userId)
+    {
+        return IsAdmin() || (TryGetUserId(out var self) && userId == self);
     }
 
     private string? TryGetLogin()
