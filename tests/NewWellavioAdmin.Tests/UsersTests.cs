@@ -68,6 +68,22 @@ public class UsersTests : IDisposable
     }
 
     [Fact]
+    public async Task NonAdmin_EditsUserButNotAdminFlagOrPassword_SeesNoPasswords()
+    {
+        var eli = await _app.SignInAsync("eli");
+
+        Assert.Equal("pw-dana", (await _admin.GetFromJsonAsync<UserDetailsDto>("api/users/5"))!.Password);
+        Assert.Null((await eli.GetFromJsonAsync<UserDetailsDto>("api/users/5"))!.Password);
+        var edited = await (await eli.PutAsJsonAsync("api/users/7", new { city = "Haifa", isAdmin = false })).Content.ReadFromJsonAsync<UserDetailsDto>();
+        Assert.Equal(("Haifa", (string?)null), (edited!.City, edited.Password));
+
+        Assert.Equal(HttpStatusCode.Forbidden, (await eli.PutAsJsonAsync("api/users/6", new { isAdmin = true })).StatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await eli.PatchAsJsonAsync("api/users/5", new { password = "x" })).StatusCode);
+        Assert.Equal("pw-dana", _app.Db(db => db.WellavioUsers.Single(x => x.UserId == 5).Password));
+        Assert.False(_app.Db(db => db.WellavioUsers.Single(x => x.UserId == 6).IsAdmin));
+    }
+
+    [Fact]
     public async Task N4CatProfiles_PutReplacesAndCollapsesDuplicates()
     {
         (await _admin.PutAsJsonAsync("api/users/6/n4cat-profiles", new { profileIds = new[] { 3 } })).EnsureSuccessStatusCode();

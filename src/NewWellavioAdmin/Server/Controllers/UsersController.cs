@@ -79,7 +79,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 u.UserId, result.CustId, u.Login, u.FirstName, u.LastName, u.Email, u.Email2, u.Email3, u.Email4,
                 u.Contact, u.HomePhone, u.HomePhone2, u.MainPhone, u.WorkPhone, u.MobilePhone, u.MobilePhone2, u.Fax,
                 u.Address, u.Address2, u.City, u.HomeNum, u.ZipCode, u.Country, u.Status, u.IsAdmin, u.UserTypeId,
-                u.AccessLevelId, u.Company, u.Profession, u.Referrer, u.ManagerPassword, u.KomodiaInibaselineDefault,
+                u.AccessLevelId, u.Company, u.Profession, u.Referrer, IsAdmin() ? u.ManagerPassword : null, u.KomodiaInibaselineDefault,
                 u.BillStatus, u.AddSitesCode, u.ForumLogin, u.Language, u.IdentityNum, u.BirthDate, u.Comments,
                 u.BillingComments, u.History, u.ProfilesHistory, u.ProfilesHistoryOld,
                 u.RegistrationDate, u.LastUpdated, u.LastLogIn, u.LastKnownIpaddress, u.NmbOfLicenses, u.RegisteredAsakim,
@@ -87,7 +87,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 u.SentLedisk, u.ReceiveMailMessage, u.IsOrgServer, u.IsNt, u.WatchDogAction, u.NumOkmail, u.NoAddOverSites,
                 u.BlockDeleteSerial, u.NoTelCode, u.MailAgree, u.UserAutoInactive, u.NoServerFilter, u.CleanSitesOnly,
                 u.GroupId, u.GviaProblem, u.LimitedAccount, u.Ntpayment, u.UpdatePaymentDate, u.WellavioVersion,
-                u.Mode, u.ConnectionMode, u.Password
+                u.Mode, u.ConnectionMode, IsAdmin() ? u.Password : null
             );
 
             return Ok(dto);
@@ -123,6 +123,12 @@ namespace NewWellavioAdmin.Server.Controllers
             return Ok(raw);
         }
 
+        // Passwords are shown to admins only.
+        private bool IsAdmin()
+        {
+            return string.Equals(User.FindFirstValue("isAdmin"), "true", StringComparison.OrdinalIgnoreCase);
+        }
+
         // ---------------- Type helper ----------------
         internal static bool IsBasicType(Type t)
         {
@@ -140,6 +146,11 @@ namespace NewWellavioAdmin.Server.Controllers
         {
             var user = await _context.WellavioUsers.FirstOrDefaultAsync(u => u.UserId == id);
             if (user == null) return NotFound();
+
+            // Only an admin may change the admin flag or a password.
+            if (!IsAdmin() && ((request.IsAdmin.HasValue && request.IsAdmin != user.IsAdmin) ||
+                               (request.Password != null && request.Password != user.Password)))
+                return Forbid();
 
             if (request.Login != null) user.Login = request.Login;
             if (request.FirstName != null) user.FirstName = request.FirstName;
@@ -220,7 +231,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 user.UserId, custId, user.Login, user.FirstName, user.LastName, user.Email, user.Email2, user.Email3, user.Email4,
                 user.Contact, user.HomePhone, user.HomePhone2, user.MainPhone, user.WorkPhone, user.MobilePhone, user.MobilePhone2, user.Fax,
                 user.Address, user.Address2, user.City, user.HomeNum, user.ZipCode, user.Country, user.Status, user.IsAdmin, user.UserTypeId,
-                user.AccessLevelId, user.Company, user.Profession, user.Referrer, user.ManagerPassword, user.KomodiaInibaselineDefault,
+                user.AccessLevelId, user.Company, user.Profession, user.Referrer, IsAdmin() ? user.ManagerPassword : null, user.KomodiaInibaselineDefault,
                 user.BillStatus, user.AddSitesCode, user.ForumLogin, user.Language, user.IdentityNum, user.BirthDate, user.Comments,
                 user.BillingComments, user.History, user.ProfilesHistory, user.ProfilesHistoryOld,
                 user.RegistrationDate, user.LastUpdated, user.LastLogIn, user.LastKnownIpaddress, user.NmbOfLicenses, user.RegisteredAsakim,
@@ -228,7 +239,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 user.SentLedisk, user.ReceiveMailMessage, user.IsOrgServer, user.IsNt, user.WatchDogAction, user.NumOkmail, user.NoAddOverSites,
                 user.BlockDeleteSerial, user.NoTelCode, user.MailAgree, user.UserAutoInactive, user.NoServerFilter, user.CleanSitesOnly,
                 user.GroupId, user.GviaProblem, user.LimitedAccount, user.Ntpayment, user.UpdatePaymentDate, user.WellavioVersion,
-                user.Mode, user.ConnectionMode, user.Password
+                user.Mode, user.ConnectionMode, IsAdmin() ? user.Password : null
             );
 
             return Ok(dto);
@@ -239,6 +250,10 @@ namespace NewWellavioAdmin.Server.Controllers
         {
             var user = await _context.WellavioUsers.FirstOrDefaultAsync(u => u.UserId == id);
             if (user == null) return NotFound();
+
+            // Only an admin may change the admin flag or a password.
+            if (!IsAdmin() && (changes.ContainsKey("isAdmin") || changes.ContainsKey("password")))
+                return Forbid();
 
             foreach (var (key, value) in changes)
             {
@@ -327,7 +342,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 user.UserId, custId, user.Login, user.FirstName, user.LastName, user.Email, user.Email2, user.Email3, user.Email4,
                 user.Contact, user.HomePhone, user.HomePhone2, user.MainPhone, user.WorkPhone, user.MobilePhone, user.MobilePhone2, user.Fax,
                 user.Address, user.Address2, user.City, user.HomeNum, user.ZipCode, user.Country, user.Status, user.IsAdmin, user.UserTypeId,
-                user.AccessLevelId, user.Company, user.Profession, user.Referrer, user.ManagerPassword, user.KomodiaInibaselineDefault,
+                user.AccessLevelId, user.Company, user.Profession, user.Referrer, IsAdmin() ? user.ManagerPassword : null, user.KomodiaInibaselineDefault,
                 user.BillStatus, user.AddSitesCode, user.ForumLogin, user.Language, user.IdentityNum, user.BirthDate, user.Comments,
                 user.BillingComments, user.History, user.ProfilesHistory, user.ProfilesHistoryOld,
                 user.RegistrationDate, user.LastUpdated, user.LastLogIn, user.LastKnownIpaddress, user.NmbOfLicenses, user.RegisteredAsakim,
@@ -335,7 +350,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 user.SentLedisk, user.ReceiveMailMessage, user.IsOrgServer, user.IsNt, user.WatchDogAction, user.NumOkmail, user.NoAddOverSites,
                 user.BlockDeleteSerial, user.NoTelCode, user.MailAgree, user.UserAutoInactive, user.NoServerFilter, user.CleanSitesOnly,
                 user.GroupId, user.GviaProblem, user.LimitedAccount, user.Ntpayment, user.UpdatePaymentDate, user.WellavioVersion,
-                user.Mode, user.ConnectionMode, user.Password
+                user.Mode, user.ConnectionMode, IsAdmin() ? user.Password : null
             );
 
             return Ok(dto);
