@@ -46,6 +46,7 @@ public class ProspectsTests : IDisposable
         Assert.Equal(new[] { 4, 3, 2, 1 }, await Ids(client, "?showPastAndFuture=true"));
         Assert.Equal(new[] { 4, 1 }, await Ids(client, "?status=4"));
         Assert.Equal(new[] { 3 }, await Ids(client, "?search=mosh"));
+        Assert.Equal(new[] { 1 }, await Ids(client, "?search=Cohen"));
         Assert.Equal(new[] { 1 }, await Ids(client, "?search=03-1"));
         Assert.Equal(new[] { 1 }, await Ids(client, "?vip=vip"));
         Assert.Equal(new[] { 4, 3 }, await Ids(client, "?vip=novip"));
@@ -92,6 +93,10 @@ public class ProspectsTests : IDisposable
     public async Task ExportPhones_WritesCsvWithQuotedFields_LeavesOutVipUsers()
     {
         var client = await SeedQueueAsync();
+        var ofer = ApiFactory.User(8, "ofer");
+        ofer.UserTypeId = "$a$b$c$d$$x";
+        _app.Seed(ofer, new WellavioProspect { Id = 5, UserId = 8, Name = "Zur" },
+            new WellavioProspect { Id = 6, UserId = 0, Name = "Katz; Dov", Telephone = "03-6" });
 
         var response = await client.GetAsync("api/prospects/export-phones?showPastAndFuture=true&sortBy=name&sortAsc=true");
         Assert.Equal("text/csv", response.Content.Headers.ContentType!.MediaType);
@@ -101,8 +106,9 @@ public class ProspectsTests : IDisposable
         Assert.StartsWith("3;7;moshe;\"Adler \"\"A\"\"\";;03-3;", lines[1]);
         Assert.EndsWith(";3;Support;", lines[1]);
         Assert.Equal("0;0;;Baron;;03-4;;;;;", lines[2]);
-        Assert.StartsWith("2;7;moshe;Levi;", lines[3]);
-        Assert.Equal(4, lines.Length);
+        Assert.Equal("0;0;;\"Katz; Dov\";;03-6;;;;;", lines[3]);
+        Assert.StartsWith("2;7;moshe;Levi;", lines[4]);
+        Assert.Equal(5, lines.Length);
     }
 
     [Fact]

@@ -114,18 +114,9 @@ namespace NewWellavioAdmin.Server.Controllers
                     .Take(500)
                     .ToListAsync();
 
-                // When no login contains the text, the result is empty at once, even though the
-                // prospect text fields were never searched.
-                if (matchingUserIds.Count == 0)
-                {
-                    // no matches; return empty result set
-                    return Ok(new PagedResponse<ProspectRowDto>(0, new List<ProspectRowDto>()));
-                }
-
-                // Only prospects of users whose login contains the text remain, so a login-like
-                // search never finds a prospect by its name, phone, reason or address. At most 500
-                // matching user ids are used, taken in no set order.
-                q = q.Where(pr => matchingUserIds.Contains(pr.UserId));
+                // Prospects of these users are matched below, beside those whose name, phone,
+                // reason or address holds the text. At most 500 matching user ids are used, taken
+                // in no set order.
             }
 
             // First join to users, then optionally filter (joined IQueryable).
@@ -162,7 +153,12 @@ namespace NewWellavioAdmin.Server.Controllers
                 {
                     joined = joined.Where(x =>
                         (parsed && x.Prospect.Id == parsedId)
-                        || (x.User != null && x.User.Login != null && x.User.Login.Contains(s)));
+                        || matchingUserIds!.Contains(x.Prospect.UserId)
+                        || (x.Prospect.Telephone != null && x.Prospect.Telephone.Contains(s))
+                        || (x.Prospect.Reason != null && x.Prospect.Reason.Contains(s))
+                        || (x.Prospect.Name != null && x.Prospect.Name.Contains(s))
+                        || (x.Prospect.FirstName != null && x.Prospect.FirstName.Contains(s))
+                        || (x.Prospect.Address != null && x.Prospect.Address.Contains(s)));
                 }
                 else
                 {
@@ -734,13 +730,14 @@ namespace NewWellavioAdmin.Server.Controllers
             {
                 // Match CRM export filter twice:
                 // - VIP: exclude VIP users
-                // - additional: exclude users with "$" account value (field 5 in "$..." string)
+                // - additional: exclude users with "$" account value (field 5 in "$..." string),
+                //   which the split on '$' leaves as an empty field 5 with another field after it
                 if (r.UserStatus == 2)
                     continue;
                 if (!string.IsNullOrWhiteSpace(r.UserTypeId) && r.UserTypeId.StartsWith("$"))
                 {
                     var parts = r.UserTypeId.Split('$');
-                    if (parts.Length > 5 && parts[5] == "$")
+                    if (parts.Length > 6 && parts[5] == "")
                         continue;
                 }
 
@@ -807,7 +804,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 return "";
             }
 
-            var needsQuotes = value.Contains(',') || value.Contains('"') || value.Contains('\n') || value.Contains('\r');
+            var needsQuotes = value.Contains(';') || value.Contains(',') || value.Contains('"') || value.Contains('\n') || value.Contains('\r');
             if (!needsQuotes)
             {
                 return value;
