@@ -101,8 +101,7 @@ namespace NewWellavioAdmin.Server.Controllers
         [HttpGet("{id}/raw")]
         public async Task<IActionResult> GetUserRaw(int id)
         {
-            var adminClaim = User.Claims.FirstOrDefault(c => c.Type == "isAdmin")?.Value;
-            if (!string.Equals(adminClaim, "true", StringComparison.OrdinalIgnoreCase))
+            if (!IsAdmin())
                 return Forbid();
 
             var user = await _context.WellavioUsers.AsNoTracking().FirstOrDefaultAsync(u => u.UserId == id);
@@ -123,7 +122,7 @@ namespace NewWellavioAdmin.Server.Controllers
             return Ok(raw);
         }
 
-        // Passwords are shown to admins only.
+        // The isAdmin claim of the signed-in user. Passwords are shown to admins only.
         private bool IsAdmin()
         {
             return string.Equals(User.FindFirstValue("isAdmin"), "true", StringComparison.OrdinalIgnoreCase);
