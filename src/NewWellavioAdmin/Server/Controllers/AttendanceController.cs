@@ -458,7 +458,6 @@ public class AttendanceController : ControllerBase
         userId = 0;
         var raw = User.FindFirstValue("sub")
                   ?? User.FindFirstValue(ClaimTypes.NameIdentifier)
-                  ?? User.FindFirstValue("sub")
                   ?? User.FindFirstValue("unique_name");
         return int.TryParse(raw, out userId) && userId > 0;
     }
@@ -478,8 +477,7 @@ public class AttendanceController : ControllerBase
     private string? TryGetLogin()
     {
         return User.FindFirstValue("unique_name")
-               ?? User.FindFirstValue("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
-               ?? User.FindFirstValue("unique_name");
+               ?? User.FindFirstValue("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name");
     }
 
     private async Task<int?> ResolveUserIdByLogin(string login)

@@ -26,8 +26,7 @@ namespace NewWellavioAdmin.Server.Controllers
             // The NameIdentifier claim is tried when "sub" is absent. A missing or non-numeric id,
             // or one of zero or less, returns false.
             var s = User.FindFirstValue("sub")
-                  ?? User.FindFirstValue(ClaimTypes.NameIdentifier)
-                  ?? User.FindFirstValue("sub");
+                  ?? User.FindFirstValue(ClaimTypes.NameIdentifier);
             return int.TryParse(s, out userId) && userId > 0;
         }
         private bool IsAllowedForViewCalls()

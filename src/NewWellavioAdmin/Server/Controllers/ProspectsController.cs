@@ -787,11 +787,10 @@ namespace NewWellavioAdmin.Server.Controllers
         {
             userId = 0;
             // Claims are tried in order: the JWT "sub" name, then NameIdentifier (where the JWT
-            // handler maps "sub" by default), then raw "sub", then "unique_name". Only a positive
-            // integer is accepted.
+            // handler maps "sub" by default), then "unique_name". Only a positive integer is
+            // accepted.
             var raw = User.FindFirstValue(JwtRegisteredClaimNames.Sub)
                       ?? User.FindFirstValue(ClaimTypes.NameIdentifier)
-                      ?? User.FindFirstValue("sub")
                       ?? User.FindFirstValue("unique_name");
             return int.TryParse(raw, out userId) && userId > 0;
         }
