@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
+using NewWellavioAdmin.Server.Common;
 using NewWellavioAdmin.Server.Models;
 using System.Security.Claims;
 
@@ -39,7 +40,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 return false;
             var lvl = User.FindFirstValue("accessLevelId") ?? "";
             int.TryParse(lvl, out var lv);
-            return lv == 7778;
+            return lv == AccessLevels.SUPER_ADMIN;
         }
 
         public record CallRowDto(

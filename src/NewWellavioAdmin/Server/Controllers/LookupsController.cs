@@ -1,6 +1,7 @@
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
+using NewWellavioAdmin.Server.Common;
 using NewWellavioAdmin.Server.Models;
 
 namespace NewWellavioAdmin.Server.Controllers;
@@ -189,7 +190,7 @@ public class LookupsController : ControllerBase
 
         var usersQuery = _context.WellavioUsers
             .AsNoTracking()
-            .Where(u => u.Login != null && u.Login != "" && u.AccessLevelId == 7778);
+            .Where(u => u.Login != null && u.Login != "" && u.AccessLevelId == AccessLevels.SUPER_ADMIN);
 
         if (!string.IsNullOrWhiteSpace(query))
         {
