@@ -90,7 +90,7 @@ namespace NewWellavioAdmin.Server.Controllers
             {
                 // Truncating to midnight means a from value with a time of day still includes that
                 // whole first day.
-                var fromDate = (from ?? DateTime.MinValue).Date;
+                var fromDate = from.Value.Date;
                 query = query.Where(c => c.Thedate >= fromDate);
             }
 
@@ -100,7 +100,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 // Shifting to the next midnight makes the bound exclusive. For example,
                 // to=2024-03-05 14:00 becomes < 2024-03-06 00:00, so every call on the 5th is kept
                 // whatever its time.
-                var toExclusive = (to ?? DateTime.MaxValue).Date.AddDays(1);
+                var toExclusive = to.Value.Date.AddDays(1);
                 query = query.Where(c => c.Thedate < toExclusive);
             }
 
@@ -243,7 +243,7 @@ namespace NewWellavioAdmin.Server.Controllers
                     ScriptId = scriptId,
                     Thedate = now,
                     PhoneCalliD = r.Id,
-                    Status = (short)1,
+                    Status = 1,
                     UserComments = string.IsNullOrWhiteSpace(message)
                         ? $"sentBy={myIdCheck}"
                         : $"{message}\n(sentBy={myIdCheck})",

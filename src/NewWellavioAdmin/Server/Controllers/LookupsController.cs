@@ -161,7 +161,7 @@ public class LookupsController : ControllerBase
             .OrderBy(u => u.UserId)
             .Select(u => new LookupItemWithDescription(
                 u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture),
-                ((u.FirstName ?? u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture))).Trim(),
+                (u.FirstName ?? u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture)).Trim(),
                 u.Comments))
             .ToListAsync();
         return Ok(list);
@@ -178,7 +178,7 @@ public class LookupsController : ControllerBase
             .OrderBy(u => u.UserId)
             .Select(u => new LookupItem(
                 u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture),
-                ((u.FirstName ?? u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture))).Trim()))
+                (u.FirstName ?? u.UserId.ToString(System.Globalization.CultureInfo.InvariantCulture)).Trim()))
             .ToListAsync();
         return Ok(list);
     }
