@@ -285,7 +285,6 @@ public class AttendanceController : ControllerBase
         csv.AppendLine("id,userId,startTime,endTime,ipaddress,endIpAddress,project,projectName,isFriday,durationHHMM");
         foreach (var r in rows)
         {
-            var duration = MakeHHMM(r.DurationMinutes);
             csv.AppendLine(string.Join(",",
                 r.Id,
                 r.UserId,
@@ -296,7 +295,7 @@ public class AttendanceController : ControllerBase
                 r.Project,
                 CsvEscape(r.ProjectName),
                 r.IsFriday,
-                duration));
+                MakeHHMM(r.DurationMinutes)));
         }
 
         return File(Encoding.UTF8.GetBytes("\uFEFF" + csv), "text/csv; charset=utf-8", "attendance.csv");

@@ -105,8 +105,7 @@ namespace NewWellavioAdmin.Server.Controllers
             }
 
             // Hide calls carrying a non-empty system message.
-            var sys = hideSystemData ?? false;
-            if (sys)
+            if (hideSystemData ?? false)
             {
                 // Treats null and empty messages alike, so only calls with some message text are
                 // hidden.
@@ -154,14 +153,13 @@ namespace NewWellavioAdmin.Server.Controllers
 
             // Default = newest first.
             var asc = orderAsc ?? false;
-            var take2 = take ?? 500;
 
             // Filters come before ordering and Take, so the limit applies to the filtered, sorted
-            // set. A null take gives 500 rows; the shown code sets no upper bound on take.
+            // set. A null take gives 500 rows; take has no upper bound.
             var callsMapped = await (asc
                 ? query.OrderBy(c => c.Thedate)
                 : query.OrderByDescending(c => c.Thedate))
-                .Take(take2)
+                .Take(take ?? 500)
                 .Select(c => new CallRowDto(
                     c.Id,
                     c.Thedate,

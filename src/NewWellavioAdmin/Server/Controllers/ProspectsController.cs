@@ -49,7 +49,7 @@ namespace NewWellavioAdmin.Server.Controllers
             if (effectivePageSize <= 0) effectivePageSize = 50;
             if (effectivePageSize > 200) effectivePageSize = 200;
 
-            var q = _context.WellavioProspects.AsNoTracking().AsQueryable();
+            var q = _context.WellavioProspects.AsNoTracking();
 
             // The cutoff is 12 hours ahead in server local time. For example at 09:00, callbacks
             // due up to 21:00 count as current in the default queue.
@@ -432,7 +432,7 @@ namespace NewWellavioAdmin.Server.Controllers
 
             // Order and Take run on the joined rows, before the projection: EF can't map a
             // positional record's property back to its constructor argument to order by it.
-            var q = logsQuery.Take(take).Select(x => new ProspectLogRowDto(
+            var logs = await logsQuery.Take(take).Select(x => new ProspectLogRowDto(
                     x.l.Id,
                     x.l.ActionDate,
                     x.l.ActionId,
@@ -445,9 +445,7 @@ namespace NewWellavioAdmin.Server.Controllers
                     x.l.ReqRef,
                     x.l.Ipaddress,
                     x.l.SiteId
-                ));
-
-            var logs = await q.ToListAsync();
+                )).ToListAsync();
 
             return Ok(logs);
         }
@@ -553,7 +551,7 @@ namespace NewWellavioAdmin.Server.Controllers
             [FromQuery] int? page,
             [FromQuery] int? pageSize)
         {
-            var q = _context.WellavioProspects.AsNoTracking().AsQueryable();
+            var q = _context.WellavioProspects.AsNoTracking();
 
             var cutoff = DateTime.Now.AddHours(12);
 
