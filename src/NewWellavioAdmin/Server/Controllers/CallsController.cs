@@ -192,12 +192,12 @@ namespace NewWellavioAdmin.Server.Controllers
             if (!IsAllowedForViewCalls())
                 return Forbid();
 
-            var myActorId = User.FindFirstValue(ClaimTypes.NameIdentifier)
+            var callerIdClaim = User.FindFirstValue(ClaimTypes.NameIdentifier)
                 ?? User.FindFirstValue("sub");
-            _ = int.TryParse(myActorId, out var myIdCheck);
+            _ = int.TryParse(callerIdClaim, out var callerId);
             // A missing or unparsable id becomes 0, which is not in the set, so the request is
             // forbidden.
-            if (!new HashSet<int> { 43175, 607, 117, 11855, 13027, 46376, 35441 }.Contains(myIdCheck))
+            if (!new HashSet<int> { 43175, 607, 117, 11855, 13027, 46376, 35441 }.Contains(callerId))
                 return Forbid();
 
             // Ids of zero or less and duplicates are removed first, so skipped counts each
@@ -243,8 +243,8 @@ namespace NewWellavioAdmin.Server.Controllers
                     PhoneCalliD = r.Id,
                     Status = 1,
                     UserComments = string.IsNullOrWhiteSpace(message)
-                        ? $"sentBy={myIdCheck}"
-                        : $"{message}\n(sentBy={myIdCheck})",
+                        ? $"sentBy={callerId}"
+                        : $"{message}\n(sentBy={callerId})",
                 });
             }
 

@@ -104,15 +104,15 @@ public class LookupsController : ControllerBase
         // Matching is case-insensitive and ignores surrounding whitespace; an unknown value comes
         // back trimmed but with its original casing, so "de" and "DE" can both survive the
         // ordinal-ignore-case Distinct only as one entry, whichever appears first.
-        var up = raw.Trim();
-        if (string.Equals(up, "HE", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "Hebrew", StringComparison.OrdinalIgnoreCase)) return "HE";
-        if (string.Equals(up, "EN", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "English", StringComparison.OrdinalIgnoreCase)) return "EN";
-        if (string.Equals(up, "FR", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "French", StringComparison.OrdinalIgnoreCase)) return "FR";
-        if (string.Equals(up, "ES", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "Spanish", StringComparison.OrdinalIgnoreCase)) return "ES";
-        if (string.Equals(up, "NL", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "Dutch", StringComparison.OrdinalIgnoreCase)) return "NL";
-        if (string.Equals(up, "AR", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "Arabic", StringComparison.OrdinalIgnoreCase)) return "AR";
-        if (string.Equals(up, "RU", StringComparison.OrdinalIgnoreCase) || string.Equals(up, "Russian", StringComparison.OrdinalIgnoreCase)) return "RU";
-        return up;
+        var trimmed = raw.Trim();
+        if (string.Equals(trimmed, "HE", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "Hebrew", StringComparison.OrdinalIgnoreCase)) return "HE";
+        if (string.Equals(trimmed, "EN", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "English", StringComparison.OrdinalIgnoreCase)) return "EN";
+        if (string.Equals(trimmed, "FR", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "French", StringComparison.OrdinalIgnoreCase)) return "FR";
+        if (string.Equals(trimmed, "ES", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "Spanish", StringComparison.OrdinalIgnoreCase)) return "ES";
+        if (string.Equals(trimmed, "NL", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "Dutch", StringComparison.OrdinalIgnoreCase)) return "NL";
+        if (string.Equals(trimmed, "AR", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "Arabic", StringComparison.OrdinalIgnoreCase)) return "AR";
+        if (string.Equals(trimmed, "RU", StringComparison.OrdinalIgnoreCase) || string.Equals(trimmed, "Russian", StringComparison.OrdinalIgnoreCase)) return "RU";
+        return trimmed;
     }
 
     /// <summary>

@@ -180,7 +180,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 ? await joined.CountAsync()
                 : await q.CountAsync();
 
-            var joined2 = joined.GroupJoin(_context.WellavioProjects.AsNoTracking(), x => x.Prospect.Dept, proj => proj.Id,
+            var withProject = joined.GroupJoin(_context.WellavioProjects.AsNoTracking(), x => x.Prospect.Dept, proj => proj.Id,
                     (x, pj) => new { x, pj })
                 .SelectMany(x => x.pj.DefaultIfEmpty(), (x, proj) => new
                 {
@@ -192,46 +192,46 @@ namespace NewWellavioAdmin.Server.Controllers
             // Sorting is descending unless sortAsc is exactly true. Unknown or missing sortBy
             // falls back to Id.
             var asc = sortAsc == true;
-            var sk = (sortBy ?? "").Trim().ToLowerInvariant();
+            var sortKey = (sortBy ?? "").Trim().ToLowerInvariant();
 
-            var ordered = sk switch
+            var ordered = sortKey switch
             {
                 "source" => asc
-                    ? joined2.OrderBy(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id),
                 "status" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id),
                 "name" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id),
                 "login" => asc
-                    ? joined2.OrderBy(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id),
                 "telephone" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id),
                 "reason" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id),
                 "treatment" => asc
-                    ? joined2.OrderBy(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id),
                 "dept" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id),
                 "thedate" => asc
-                    ? joined2.OrderBy(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id),
                 "datecallback" => asc
-                    ? joined2.OrderBy(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id),
                 "priority" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id),
                 _ => asc
-                    ? joined2.OrderBy(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Id)
+                    ? withProject.OrderBy(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Id)
             };
 
             // For example, page 3 with page size 50 skips 100 rows and returns rows 101 to 150.
@@ -643,7 +643,7 @@ namespace NewWellavioAdmin.Server.Controllers
                 }
             }
 
-            var joined2 = joined.GroupJoin(_context.WellavioProjects.AsNoTracking(), x => x.Prospect.Dept, proj => proj.Id,
+            var withProject = joined.GroupJoin(_context.WellavioProjects.AsNoTracking(), x => x.Prospect.Dept, proj => proj.Id,
                     (x, pj) => new { x, pj })
                 .SelectMany(x => x.pj.DefaultIfEmpty(), (x, proj) => new
                 {
@@ -653,45 +653,45 @@ namespace NewWellavioAdmin.Server.Controllers
                 });
 
             var asc = sortAsc == true;
-            var sk = (sortBy ?? "").Trim().ToLowerInvariant();
-            var ordered = sk switch
+            var sortKey = (sortBy ?? "").Trim().ToLowerInvariant();
+            var ordered = sortKey switch
             {
                 "source" => asc
-                    ? joined2.OrderBy(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.PhoneProspect).ThenByDescending(x => x.Prospect.Id),
                 "status" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Status).ThenByDescending(x => x.Prospect.Id),
                 "name" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Name).ThenByDescending(x => x.Prospect.Id),
                 "login" => asc
-                    ? joined2.OrderBy(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.User != null ? x.User.Login : null).ThenByDescending(x => x.Prospect.Id),
                 "telephone" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Telephone).ThenByDescending(x => x.Prospect.Id),
                 "reason" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Reason).ThenByDescending(x => x.Prospect.Id),
                 "treatment" => asc
-                    ? joined2.OrderBy(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.LongDescription).ThenByDescending(x => x.Prospect.Id),
                 "dept" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Dept).ThenByDescending(x => x.Prospect.Id),
                 "thedate" => asc
-                    ? joined2.OrderBy(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.TheDate).ThenByDescending(x => x.Prospect.Id),
                 "datecallback" => asc
-                    ? joined2.OrderBy(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.DateCallBack).ThenByDescending(x => x.Prospect.Id),
                 "priority" => asc
-                    ? joined2.OrderBy(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id),
+                    ? withProject.OrderBy(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Priority).ThenByDescending(x => x.Prospect.Id),
                 _ => asc
-                    ? joined2.OrderBy(x => x.Prospect.Id)
-                    : joined2.OrderByDescending(x => x.Prospect.Id)
+                    ? withProject.OrderBy(x => x.Prospect.Id)
+                    : withProject.OrderByDescending(x => x.Prospect.Id)
             };
 
             // No paging here: every matching row is loaded into memory before the CSV is built.
