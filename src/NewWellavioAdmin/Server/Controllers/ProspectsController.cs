@@ -740,8 +740,8 @@ namespace NewWellavioAdmin.Server.Controllers
                 }
 
                 // With no joined login, the third '$'-separated segment of UserTypeId is used. For
-                // example "$a$b$c" splits into "", "a", "b", "c", giving "b". There are fewer than
-                // three segments gives null, which is written as empty.
+                // example "$a$b$c" splits into "", "a", "b", "c", giving "b". Fewer than
+                // three segments give null, which is written as empty.
                 var loginPart = r.UserLogin
                     ?? (r.UserTypeId is { Length: > 0 } typeId
                         ? typeId.Split('$').ElementAtOrDefault(2)
